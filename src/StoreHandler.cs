@@ -215,7 +215,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.NoAds.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_noAds"))
+                if (StoreInventory.CanAfford(MyAssets.NOADS_ID))
                 {
                     Debug.Log(MyAssets.NoAds.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.NOADS_ID);
@@ -231,7 +231,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player2.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_2"))
+                if (StoreInventory.CanAfford(MyAssets.Player2_ID))
                 {
                     Debug.Log(MyAssets.Player2.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player2_ID);
@@ -247,7 +247,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player3.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_3"))
+                if (StoreInventory.CanAfford(MyAssets.Player3_ID))
                 {
                     Debug.Log(MyAssets.Player3.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player3_ID);
@@ -263,7 +263,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player4.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_4"))
+                if (StoreInventory.CanAfford(MyAssets.Player4_ID))
                 {
                     Debug.Log(MyAssets.Player4.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player4_ID);
@@ -279,7 +279,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player5.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_5"))
+                if (StoreInventory.CanAfford(MyAssets.Player5_ID))
                 {
                     Debug.Log(MyAssets.Player5.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player5_ID);
@@ -295,7 +295,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player6.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_6"))
+                if (StoreInventory.CanAfford(MyAssets.Player6_ID))
                 {
                     Debug.Log(MyAssets.Player6.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player6_ID);
@@ -311,7 +311,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player7.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_7"))
+                if (StoreInventory.CanAfford(MyAssets.Player7_ID))
                 {
                     Debug.Log(MyAssets.Player7.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player7_ID);
@@ -327,7 +327,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player8.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_8"))
+                if (StoreInventory.CanAfford(MyAssets.Player8_ID))
                 {
                     Debug.Log(MyAssets.Player8.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player8_ID);
@@ -343,7 +343,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player9.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_9"))
+                if (StoreInventory.CanAfford(MyAssets.Player9_ID))
                 {
                     Debug.Log(MyAssets.Player9.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player9_ID);
@@ -359,7 +359,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Player10.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_player_10"))
+                if (StoreInventory.CanAfford(MyAssets.Player10_ID))
                 {
                     Debug.Log(MyAssets.Player10.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Player10_ID);
@@ -375,7 +375,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.AllPlayers.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_all_players"))
+                if (StoreInventory.CanAfford(MyAssets.AllPlayers_ID))
                 {
                     Debug.Log(MyAssets.AllPlayers.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.AllPlayers_ID);
@@ -391,7 +391,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball2.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_2"))
+                if (StoreInventory.CanAfford(MyAssets.BALL2_ID))
                 {
                     Debug.Log(MyAssets.Ball2.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL2_ID);
@@ -407,7 +407,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball3.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_3"))
+                if (StoreInventory.CanAfford(MyAssets.BALL3_ID))
                 {
                     Debug.Log(MyAssets.Ball3.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL3_ID);
@@ -423,7 +423,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball4.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_4"))
+                if (StoreInventory.CanAfford(MyAssets.BALL4_ID))
                 {
                     Debug.Log(MyAssets.Ball4.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL4_ID);
@@ -439,7 +439,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball5.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_5"))
+                if (StoreInventory.CanAfford(MyAssets.BALL5_ID))
                 {
                     Debug.Log(MyAssets.Ball5.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL5_ID);
@@ -455,7 +455,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball6.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_6"))
+                if (StoreInventory.CanAfford(MyAssets.BALL6_ID))
                 {
                     Debug.Log(MyAssets.Ball6.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL6_ID);
@@ -471,7 +471,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball7.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_7"))
+                if (StoreInventory.CanAfford(MyAssets.BALL7_ID))
                 {
                     Debug.Log(MyAssets.Ball7.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL7_ID);
@@ -487,7 +487,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball8.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_8"))
+                if (StoreInventory.CanAfford(MyAssets.BALL8_ID))
                 {
                     Debug.Log(MyAssets.Ball8.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL8_ID);
@@ -503,7 +503,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball9.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_9"))
+                if (StoreInventory.CanAfford(MyAssets.BALL9_ID))
                 {
                     Debug.Log(MyAssets.Ball9.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL9_ID);
@@ -519,7 +519,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Ball10.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_ball_10"))
+                if (StoreInventory.CanAfford(MyAssets.BALL10_ID))
                 {
                     Debug.Log(MyAssets.Ball10.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.BALL10_ID);
@@ -535,7 +535,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.AllBalls.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_all_balls"))
+                if (StoreInventory.CanAfford(MyAssets.AllBalls_ID))
                 {
                     Debug.Log(MyAssets.AllBalls.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.AllBalls_ID);
@@ -551,7 +551,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Glass.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_glass_20"))
+                if (StoreInventory.CanAfford(MyAssets.Glass_ID))
                 {
                     Debug.Log(MyAssets.Glass.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Glass_ID);
@@ -566,7 +566,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Bowl.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_bowl_80"))
+                if (StoreInventory.CanAfford(MyAssets.Bowl_ID))
                 {
                     Debug.Log(MyAssets.Bowl.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Bowl_ID);
@@ -581,7 +581,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Platter.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_platter_200"))
+                if (StoreInventory.CanAfford(MyAssets.Platter_ID))
                 {
                     Debug.Log(MyAssets.Platter.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Platter_ID);
@@ -596,7 +596,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Basket.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_basket_450"))
+                if (StoreInventory.CanAfford(MyAssets.Basket_ID))
                 {
                     Debug.Log(MyAssets.Basket.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Basket_ID);
@@ -611,7 +611,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.Crate.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_crate_700"))
+                if (StoreInventory.CanAfford(MyAssets.Crate_ID))
                 {
                     Debug.Log(MyAssets.Crate.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.Crate_ID);
@@ -626,7 +626,7 @@ public static bool isTransactionRestored = false;
             {
                 Debug.Log(MyAssets.CompletePackage.Name + "'s button clicked"); //for debugging.
 
-                if (StoreInventory.CanAfford("zalvifen.android.ciniDashConsumable_completePackage"))
+                if (StoreInventory.CanAfford(MyAssets.CompletePackage_ID))
                 {
                     Debug.Log(MyAssets.CompletePackage.Name + " purchase in progress"); //for debugging.
                     StoreInventory.BuyItem(MyAssets.CompletePackage_ID);

@@ -38,9 +38,9 @@ namespace UnityEngine
 		public static void Destroy(Object target)
 		{
 			target.destroyed = true;
-			GameObject gameObject = target as GameObject;
-			if (gameObject != null)
+			if (target is GameObject)
 			{
+				GameObject gameObject = (GameObject)target;
 				Engine.objects.Remove(gameObject);
 				foreach (Component component in gameObject.components)
 				{

@@ -12,6 +12,8 @@ public class AdManager : MonoBehaviour
     GameObject AdmobV;
 
     GameObject videoAdAsker;
+
+    InterstitialAd interstitial;
     
 	public static AdManager Instance
 	{
@@ -106,9 +108,23 @@ public class AdManager : MonoBehaviour
             return true;
         }
     }
-    void RegisterAdMobEvents() { }
+    void RegisterAdMobEvents()
+    {
+        interstitial.AdLoaded += AdMobEventHandler.HandleAdLoaded;
+        interstitial.AdFailedToLoad += AdMobEventHandler.HandleAdFailedToLoad;
+        interstitial.AdOpened += AdMobEventHandler.HandleAdOpened;
+        interstitial.AdClosing += AdMobEventHandler.HandleAdClosing;
+        interstitial.AdClosed += AdMobEventHandler.HandleAdClosed;
+        interstitial.AdLeftApplication += AdMobEventHandler.HandleAdLeftApplication;
+    }
     public bool ShowAdMobInterstitial()
     {
+        if (interstitial != null && interstitial.IsLoaded())
+        {
+            interstitial.Show();
+            return true;
+        }
+        cacheAdMobInterstitial();
         return false;
     }
 
@@ -119,7 +135,12 @@ public class AdManager : MonoBehaviour
 
     }
 
-    public void cacheAdMobInterstitial() { }
+    public void cacheAdMobInterstitial()
+    {
+        interstitial = new InterstitialAd(GameData.Instance.adMobId);
+        RegisterAdMobEvents();
+        interstitial.LoadAd(new AdRequest.Builder().Build());
+    }
 
 	/// <summary>
 	/// Shows the interstitial ad.

@@ -33,7 +33,7 @@ public class Leaderboard : MonoBehaviour
     void DoLeaderboard()
     {
         m_Leaderboard = Social.CreateLeaderboard();
-        m_Leaderboard.id = "Leaderboard01";
+        m_Leaderboard.id = GameData.Instance.leaderBoardID;
         m_Leaderboard.LoadScores(result => DidLoadLeaderboard(result));
     }
 

@@ -1,0 +1,17 @@
+using Xunit;
+
+public class LeaderboardTests : SceneTest
+{
+	[Fact]
+	public void APostedScoreStandsOnGameDatasBoard()
+	{
+		Program.RunFrames();
+
+		Program.Click("Leaderboard PostScore 120");
+		Program.Click("Leaderboard ShowUI");
+
+		Assert.Contains("Reported score successfully", Log);
+		Assert.Contains("Received 1 scores", Log);
+		Assert.Contains("Score 120 on " + GameData.Instance.leaderBoardID, Log);
+	}
+}

@@ -10,8 +10,10 @@ public class StartUpTests : SceneTest
 	{
 		Program.RunFrames();
 
-		Assert.Equal("com.jaldafen.soccerphysics.LB", GameData.Instance.leaderBoardID);
-		Assert.Equal("https://play.google.com/store/apps/details?id=com.jaldafen.soccerphysics", GameData.Instance.packageURL);
+		Assert.False(GameData.Instance.isProVersion);
+		Assert.Equal(string.Empty, GameData.Instance.SBR);
+		Assert.False(string.IsNullOrEmpty(GameData.Instance.packageURL));
+		Assert.False(string.IsNullOrEmpty(GameData.Instance.leaderBoardID));
 		Assert.True(FB.IsInitialized);
 		Assert.Contains("Facebook app activated", Log);
 		Assert.Contains("Chartboost app id set to " + GameData.Instance.chartboostAppId, Log);

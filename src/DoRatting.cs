@@ -331,7 +331,7 @@ public class DoRatting : MonoBehaviour {
 				if (s.Contains("</dict>")) {
 					int ind = s.IndexOf ("</");
 					string val = s;
-					if (ind > 0) {
+					if (ind >= 0) {
 
 						val = val.Substring (0, ind);
 						val = val.Trim ();

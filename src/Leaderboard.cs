@@ -53,18 +53,16 @@ public class Leaderboard : MonoBehaviour
     public void ShowUI()
     {
         Social.ShowLeaderboardUI();
-        // Throws if sign-in has not succeeded yet, because m_Leaderboard is only assigned after
-        // authentication.
-        m_Leaderboard.LoadScores(result => DidLoadLeaderboard(result));
+        // m_Leaderboard is only assigned after a successful sign-in.
+        if (m_Leaderboard != null)
+            m_Leaderboard.LoadScores(result => DidLoadLeaderboard(result));
 
     }
 
     public void PostScore(int score)
     {
-        // m_Leaderboard must already exist here; calling before a successful sign-in dereferences
-        // null.
-        Debug.Log("Reporting score " + score + " on leaderboard " + m_Leaderboard.id);
-        Social.ReportScore(score, m_Leaderboard.id, success =>
+        Debug.Log("Reporting score " + score + " on leaderboard " + GameData.Instance.leaderBoardID);
+        Social.ReportScore(score, GameData.Instance.leaderBoardID, success =>
         {
             Debug.Log(success ? "Reported score successfully" : "Failed to report score");
         });

@@ -14,4 +14,14 @@ public class LeaderboardTests : SceneTest
 		Assert.Contains("Received 1 scores", Log);
 		Assert.Contains("Score 120 on " + GameData.Instance.leaderBoardID, Log);
 	}
+
+	[Fact]
+	public void PressedBeforeSignInItReportsOnGameDatasBoardWithoutThrowing()
+	{
+		Program.Click("Leaderboard ShowUI");
+		Program.Click("Leaderboard PostScore 120");
+
+		Assert.DoesNotContain("NullReferenceException", Log);
+		Assert.Contains("Reporting score 120 on leaderboard " + GameData.Instance.leaderBoardID, Log);
+	}
 }

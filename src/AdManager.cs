@@ -180,7 +180,7 @@ public class AdManager : MonoBehaviour
         videoAdAsker = incomingGameObject;
 
         ShowOptions options = new ShowOptions();
-        options.resultCallback = AdCallbackhanler;
+        options.resultCallback = AdCallbackHandler;
 
         if (Advertisement.IsReady())
         {
@@ -201,7 +201,7 @@ public class AdManager : MonoBehaviour
 
     }
 
-    private void AdCallbackhanler(ShowResult result)
+    private void AdCallbackHandler(ShowResult result)
     {
         switch (result)
         {

@@ -70,11 +70,11 @@ public static bool isTransactionRestored = false;
         {
             isPurchased = false;
             isTransactionRestored = false;
-            UpdateInApStatus();
+            UpdateInAppStatus();
         }
     }
 
-    void UpdateInApStatus()
+    void UpdateInAppStatus()
     {
         switch (inAppID)
         {

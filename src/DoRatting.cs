@@ -208,8 +208,7 @@ public class DoRatting : MonoBehaviour {
 		string canrate, sbr_text, showthreeAds;
 
 		if (dictionary.ContainsKey ("videoAdCounter")) {
-			string cbCount = dictionary ["videoAdCounter"];
-			videoCounter = int.Parse(cbCount);
+			videoCounter = int.Parse (dictionary ["videoAdCounter"]);
 			Debug.Log ("videoAdCounter is in PLIST.");
 		} else {
 			videoCounter = 5; // default 5;
@@ -392,13 +391,9 @@ public class DoRatting : MonoBehaviour {
 		PlayerPrefs.SetString (SharedPreferences.SBR_text, "Leave us a review its a big part for us");
 		PlayerPrefs.SetString (SharedPreferences.showThreeAds, "NO");
 
-		int CB = 2;
-		int AL = 1;
-		int AM = 3;
-
-		PlayerPrefs.SetInt (SharedPreferences.CB, CB);
-		PlayerPrefs.SetInt (SharedPreferences.AL, AL);
-		PlayerPrefs.SetInt (SharedPreferences.AM, AM);
+		PlayerPrefs.SetInt (SharedPreferences.CB, 2);
+		PlayerPrefs.SetInt (SharedPreferences.AL, 1);
+		PlayerPrefs.SetInt (SharedPreferences.AM, 3);
 
 		Debug.LogError ("Default VideoAdCount is: \t" + PlayerPrefs.GetInt (SharedPreferences.videoAdCounter));
 		Debug.LogError ("Default RateCOunter is: \t" + PlayerPrefs.GetInt (SharedPreferences.rateCounter));

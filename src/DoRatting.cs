@@ -9,7 +9,7 @@ public class DoRatting : MonoBehaviour {
 	WWW www;
 	int optionCounter;
 	Dictionary<string, string> ratingDictionary = new Dictionary<string,string>();
-	Dictionary<string, string> ratingDictionary2 = new Dictionary<string,string>();
+	Dictionary<string, string> finalRatingDictionary = new Dictionary<string,string>();
 
 	public void Awake () {
 		DontDestroyOnLoad (gameObject);
@@ -85,13 +85,13 @@ public class DoRatting : MonoBehaviour {
 		// A failed second fetch stores nothing, so earlier preferences stay as they were.
 		if (String.IsNullOrEmpty (wwwFinal.error)) {
 
-			ratingDictionary2 = manipulateXMLString (wwwFinal.text);
+			finalRatingDictionary = manipulateXMLString (wwwFinal.text);
 
 			Debug.Log ("--->> Ratting 2nd Success  <<---");
 		
 			Debug.LogError ("Final PLIST IS: \t" + wwwFinal.text);
 
-			getAdsInformation (ratingDictionary2);
+			getAdsInformation (finalRatingDictionary);
 
 		}
 
@@ -143,14 +143,14 @@ public class DoRatting : MonoBehaviour {
 
 		//getting IDS
 
-		string app_id, unity_id, adMob_id, cb_id, cb_sig;
+		string al_id, unity_id, adMob_id, cb_id, cb_sig;
 
 		if (dictionary.ContainsKey ("AL_ID")) {
 			
-			app_id = dictionary ["AL_ID"];
+			al_id = dictionary ["AL_ID"];
 			Debug.Log ("AL_ID is in PLIST.");
 		} else {
-			app_id = GameData.Instance.applovinSDKKey;
+			al_id = GameData.Instance.applovinSDKKey;
 			Debug.LogError ("AL_ID is not in PLIST or plist is null.");
 		}
 
@@ -190,13 +190,13 @@ public class DoRatting : MonoBehaviour {
 			Debug.LogError ("CB_SIG is not in PLIST or plist is null.");
 		}
 
-		PlayerPrefs.SetString (SharedPreferences.AppLovin_ID, app_id);
+		PlayerPrefs.SetString (SharedPreferences.AppLovin_ID, al_id);
 		PlayerPrefs.SetString (SharedPreferences.UnityAds_ID, unity_id);
 		PlayerPrefs.SetString (SharedPreferences.AdMobInterstitial_ID, adMob_id);
 		PlayerPrefs.SetString (SharedPreferences.Chartboost_ID, cb_id);
 		PlayerPrefs.SetString (SharedPreferences.Chartboost_SIG, cb_sig);
 	
-		Debug.Log ("AL_ID is: \t" + app_id);
+		Debug.Log ("AL_ID is: \t" + al_id);
 		Debug.Log ("UNITYID is: \t" + unity_id);
 		Debug.Log ("ADMOBID is: \t" + adMob_id);
 		Debug.Log ("CB_ID is: \t" + cb_id);
@@ -204,7 +204,7 @@ public class DoRatting : MonoBehaviour {
 
 		//getting restrictive counter values
 
-		int  videoCounter, rateCounter, alertafterno, socounter, removeAds;
+		int  videoCounter, rateCounter, alertafterno, socounter, removeAdsPopup;
 		string canrate, sbr_text, showthreeAds;
 
 		if (dictionary.ContainsKey ("videoAdCounter")) {
@@ -273,10 +273,10 @@ public class DoRatting : MonoBehaviour {
 
 		if (dictionary.ContainsKey ("AdsPopUpCounter")) {
 
-			removeAds = int.Parse (dictionary ["AdsPopUpCounter"]);
+			removeAdsPopup = int.Parse (dictionary ["AdsPopUpCounter"]);
 			Debug.Log ("RemoveAds Popup is in PLIST.");
 		} else {
-			removeAds = 10; // default 10
+			removeAdsPopup = 10; // default 10
 			Debug.LogError ("RemoveAds Popup is not in PLIST or plist is null.");
 		}
 
@@ -287,7 +287,7 @@ public class DoRatting : MonoBehaviour {
 		PlayerPrefs.SetString (SharedPreferences.canRate, canrate);
 		PlayerPrefs.SetString (SharedPreferences.SBR_text, sbr_text);
 		PlayerPrefs.SetString (SharedPreferences.showThreeAds, showthreeAds);
-		PlayerPrefs.SetInt (SharedPreferences.RemoveAdsPopup, removeAds);
+		PlayerPrefs.SetInt (SharedPreferences.RemoveAdsPopup, removeAdsPopup);
 
 		Debug.LogError ("> RateCounter:\t"+PlayerPrefs.GetInt(SharedPreferences.rateCounter));
 		Debug.LogError ("> AlertCounterafterno:\t"+PlayerPrefs.GetInt(SharedPreferences.alertcounterafterno));
@@ -317,8 +317,8 @@ public class DoRatting : MonoBehaviour {
 
 		// Example: "<key>CB</key><integer>2</integer>" splits into "", "CB</key>", "2</integer>",
 		// giving key "CB" and value "2".
-		string[] contents1 = xmlFile.Split (new string[]{ "<key>", "<string>", "<integer>" },StringSplitOptions.None);
-		foreach (string s in contents1) {
+		string[] pieces = xmlFile.Split (new string[]{ "<key>", "<string>", "<integer>" },StringSplitOptions.None);
+		foreach (string s in pieces) {
 			if (s.Contains("</key>")) {
 				key = s.Replace ("</key>", string.Empty);
 				key = key.Trim ();
